@@ -25,7 +25,7 @@ public class CarMain : MonoBehaviour {
 	public static int currentLevel;
 	public static int startupCar; 
 	public static int coin;
-	public static int bonusLenght;
+	public static int bonusLenght = 1;
 	public static int hornBonus;
 
 	public Transform startPoint;
@@ -43,7 +43,7 @@ public class CarMain : MonoBehaviour {
 			currentLevel = 0;
 		}
 		coin = PlayerPrefs.GetInt ("coins");
-		startupCar = PlayerPrefs.GetInt ("startCar");
+		startupCar = PlayerPrefs.GetInt ("startupCar");
 	}
 
 	/// <summary>
@@ -119,7 +119,7 @@ public class CarMain : MonoBehaviour {
 		if (time > 0) {
 			_timeBordered.text = "TIME : " + time;
 			// Traffic mode counts down plainly. Other modes count down from time times the factor.
-			if (card3Group.trafficMode.Equals(true)) {
+			if (button_OnClick.trafficMode.Equals(true)) {
 				levelTimer (time);
 			} else {
 				// With factor 1 this is a plain countdown. With factor 2 and a 0.02 step, 10

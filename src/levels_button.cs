@@ -62,4 +62,12 @@ public class levels_button : MonoBehaviour {
 	public static bool level47;
 	public static bool level48;
 
+	// A level button on the level-select screen calls this with its level's number: that level's
+	// flag is set and the city loads with it.
+	public void SelectLevel(int level)
+	{
+		typeof(levels_button).GetField("level" + level).SetValue(null, true);
+		Application.LoadLevel("TheCity");
+	}
+
 }
