@@ -118,13 +118,13 @@ public class CarMain : MonoBehaviour {
 	void FixedUpdate(){
 		if (time > 0) {
 			_timeBordered.text = "TIME : " + time;
-			// Traffic mode counts down plainly. Other modes count down from time times the factor.
+			// Traffic mode counts down plainly. Other modes count down at 1 over the factor.
 			if (button_OnClick.trafficMode.Equals(true)) {
 				levelTimer (time);
 			} else {
-				// With factor 1 this is a plain countdown. With factor 2 and a 0.02 step, 10
-				// becomes 19.98, so time grows while the bonus holds.
-				levelTimer2 (time * bonusLenght);
+				// With factor 1 this is a plain countdown. With factor 2 the clock runs at half
+				// speed while the bonus holds.
+				levelTimer2 (time);
 			}
 		} else {
 			_timeBordered.text = "TIME : 0";
@@ -159,7 +159,7 @@ public class CarMain : MonoBehaviour {
 		time = sure;
 	}
 	void levelTimer2(float sure){
-		sure = sure - Time.deltaTime;
+		sure = sure - Time.deltaTime / bonusLenght;
 		time = sure;
 	}
 }

@@ -32,8 +32,9 @@ public class free_buttons : MonoBehaviour
 	}
 	public void Menu(){
 		FindObjectOfType<AudioManager> ().Play ("button_click");
-		// bonusLenght is static and survives the scene load, so it is reset to 1 here.
+		// bonusLenght and timeScale are static and survive the scene load, so they are reset here.
 		CarMain.bonusLenght = 1;
+		Time.timeScale = 1;
 		pausePanel.SetActive (false);
 		deathScreen.SetActive (false);
 		SceneManager.LoadScene ("MenuDeathRain");

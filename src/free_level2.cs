@@ -6,11 +6,11 @@ public class free_level2 : MonoBehaviour
     public GameObject pausePanel;
     protected bool _pauseStatus;
     /// <summary>
-    /// Destroys the panel at once. CheckPause uses pausePanel afterwards.
+    /// Hides the panel at once. CheckPause shows it again.
     /// </summary>
     public void start1()
     {
-        DestroyImmediate(pausePanel);
+        pausePanel.SetActive(false);
     }
 
     protected void Pause()

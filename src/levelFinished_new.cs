@@ -80,6 +80,10 @@ public class levelFinished_new : MonoBehaviour {
 					// Hides the main button while the level-complete screen is showing.
 					ana_buton.SetActive(false);
 					
+					// Each level's best rating so far, so a replay that earns fewer stars keeps it.
+					int[] best = new int[49];
+					for(int i = 1; i <= 48; i++)
+						best[i] = PlayerPrefs.GetInt("levelStar_" + i);
 					
 					// Each level flag is tested independently, with no else chain. If more than
 					// one flag were set, every matching level key would be written in the same
@@ -684,6 +688,10 @@ public class levelFinished_new : MonoBehaviour {
 						if(timer.timerStatic <= 6)
 							PlayerPrefs.SetInt("levelStar_48", 1);
 					}
+					
+					for(int i = 1; i <= 48; i++)
+						if(PlayerPrefs.GetInt("levelStar_" + i) < best[i])
+							PlayerPrefs.SetInt("levelStar_" + i, best[i]);
 					
 				// Set last, so a pass that reaches this point is never repeated. A pass that bails
 				// out earlier leaves ever true and the check runs again next frame.

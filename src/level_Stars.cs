@@ -14,7 +14,7 @@ public class level_Stars : MonoBehaviour {
 		// back 0, so starTex must hold entries for indexes 0 to 3.
 		levelName = transform.parent.name;
 		int stars = PlayerPrefs.GetInt(levelName, 0);
-		renderer.material.mainTexture = starTex[stars]; 
+		GetComponent<Renderer>().material.mainTexture = starTex[stars]; 
 
 	}
 	void Update () {

@@ -32,10 +32,12 @@ public class DrivingTests : GameTest
 		Assert.Equal("SCORE: 100", car._coinText.text);
 		Assert.Equal(100, PlayerPrefs.GetInt("coins"));
 
-		float before = TimeLeft(car);
+		// Inside the bonus the clock runs at half speed.
 		Run("enter car_0 bonus", "frames 20");
 		Assert.Equal("EXTRA TIME FACTOR: 2X", car._bonusLenght.text);
-		Assert.True(TimeLeft(car) > before);
+		float before = TimeLeft(car);
+		Run("frames 100");
+		Assert.Equal(before - 1, TimeLeft(car), 2);
 		Run("exit car_0 bonus");
 		Assert.Equal("EXTRA TIME FACTOR: x1", car._bonusLenght.text);
 

@@ -24,8 +24,9 @@ public class FreeModeTests : GameTest
 		Assert.Equal(2, Printings("Sound: button_click"));
 
 		CarMain.bonusLenght = 2;
-		Run("click Menu");
+		Run("click CheckPause", "click Menu");
 		Assert.Equal(1, CarMain.bonusLenght);
+		Assert.Equal(1, Time.timeScale);
 		Assert.Equal("MenuDeathRain", Scene);
 		Assert.Equal(3, Printings("Sound: button_click"));
 	}
@@ -33,7 +34,7 @@ public class FreeModeTests : GameTest
 	[Fact]
 	public void CheckPausePausesThenResumes()
 	{
-		Run("load DeathrainFreeMode", "click CheckPause");
+		Run("load DeathrainFreeMode", "click start1", "click CheckPause");
 		free_level2 level = Script<free_level2>();
 		Assert.True(level.pausePanel.activeSelf);
 		Assert.Equal(0, Time.timeScale);

@@ -20,7 +20,7 @@ public class ParkingTests : GameTest
 
 	static string Stars(int level)
 	{
-		return GameObject.Find("levelStar_" + level).transform.GetChild(0).renderer.material.mainTexture.name;
+		return GameObject.Find("levelStar_" + level).transform.GetChild(0).GetComponent<Renderer>().material.mainTexture.name;
 	}
 
 	[Fact]
@@ -67,14 +67,17 @@ public class ParkingTests : GameTest
 		Assert.False(Script<button_OnClick>().locked.activeSelf);
 	}
 
-	// The clock takes 0.02 more in the finishing frame.
+	// The clock takes 0.02 more in the finishing frame. A replay keeps the best rating saved before.
 	[Theory]
-	[InlineData(20.05f, 3)]
-	[InlineData(19.95f, 2)]
-	[InlineData(6.05f, 2)]
-	[InlineData(5.95f, 1)]
-	public void StarsComeFromTheTimeLeft(float left, int stars)
+	[InlineData(20.05f, 0, 3)]
+	[InlineData(19.95f, 0, 2)]
+	[InlineData(6.05f, 0, 2)]
+	[InlineData(5.95f, 0, 1)]
+	[InlineData(5.95f, 3, 3)]
+	[InlineData(20.05f, 2, 3)]
+	public void StarsComeFromTheTimeLeft(float left, int saved, int stars)
 	{
+		PlayerPrefs.SetInt("levelStar_7", saved);
 		Play(7);
 		timer.timerStatic = left;
 		Park();
