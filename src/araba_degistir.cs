@@ -10,7 +10,7 @@ public class araba_degistir : MonoBehaviour {
 	public GameObject car0;
 	public GameObject car1;
 	// for locks
-	private object unlocked_car1;
+	private bool unlocked_car1;
 	private bool car_0;
 	private bool car_1;
 	
@@ -144,9 +144,8 @@ public class araba_degistir : MonoBehaviour {
 	    }
 	 }
 	 
-	 // unlocked_car1 holds a boxed bool, so it must only ever be assigned true or false. The
-	 // overlay appears only while a locked second car is on display.
-	 if(!(bool)unlocked_car1 && car_1)
+	 // The overlay appears only while a locked second car is on display.
+	 if(!unlocked_car1 && car_1)
 	  GUI.Box(new Rect(Screen.width / 2 - Screen.width / 20, Screen.height / 2 - Screen.height / 15,
 	  Screen.width / 10, (Screen.width / 7.5f)), "Unlock 15 Levels", locked);
 	}
