@@ -17,7 +17,7 @@ public class levelFinished_new : MonoBehaviour {
 	public GameObject ana_buton;
 	public GameObject car;
 	
-	private bool ever;
+	private bool checkFinish;
 	
 	void Awake(){
 		
@@ -32,32 +32,30 @@ public class levelFinished_new : MonoBehaviour {
 
         // The car's Rigidbody speed is what finished() compares against 0.1 to decide the car has
         // come to rest.
-        engineRpm = (Rigidbody)car.GetComponent(typeof(Rigidbody));
+        engineRpm = car.GetComponent<Rigidbody>();
 		
 	}
 
 	void Start () {
 		// Turns on the per-frame finish check once the scene starts.
-		ever = true;
+		checkFinish = true;
 	}
 	
 	void Update () {
-		if(ever)
+		if(checkFinish)
 		{
 			finished();
 		}
 	}
 	
 	/// <summary>
-	/// Polled every frame from Update until it succeeds once, then the ever flag stops it. The
-	/// level-complete screen, clock stop and star save therefore happen at most once per scene
+	/// Polled every frame from Update until it succeeds once, then the checkFinish flag stops it.
+	/// The level-complete screen, clock stop and star save therefore happen at most once per scene
 	/// load.
 	/// </summary>
 	public void finished()
 	{	
-		bool gameEnded = true;
-		
-		if(EndStateControl.EndGameState == gameEnded)
+		if(EndStateControl.EndGameState)
 		{
 			// Runs only while the end-of-level state is set; a car still moving at 0.1 or more, or
 			// one that crashed, leaves the screen hidden and the check is simply repeated next
@@ -694,8 +692,8 @@ public class levelFinished_new : MonoBehaviour {
 							PlayerPrefs.SetInt("levelStar_" + i, best[i]);
 					
 				// Set last, so a pass that reaches this point is never repeated. A pass that bails
-				// out earlier leaves ever true and the check runs again next frame.
-				ever = false;
+				// out earlier leaves checkFinish true and the check runs again next frame.
+				checkFinish = false;
 			}
 		}
 	}
